@@ -147,9 +147,7 @@ public class Shop
 		string levels = "";
 		for (int i = 1; i <= 5; i++) levels += ((GameObject)get(agility, "level" + i)).activeInHierarchy ? "*" : "-";
 		s.AppendLine(line(agility) + "  level " + levels);
-		TextMeshChanger changer = (TextMeshChanger)agility.mTitle.transform.GetChild(0).GetChild(0).GetComponent(typeof(TextMeshChanger));
-		string changed = ((TextMesh)changer.GetComponent(typeof(TextMesh))).text;
-		if (changed != "") s.AppendLine("  changers: " + changed + " / " + ((TextMesh)agility.mText.transform.GetChild(0).GetChild(0).GetComponent(typeof(TextMesh))).text);
+		if (changerText(agility.mTitle) != "") s.AppendLine("  changers: " + changerText(agility.mTitle) + " / " + changerText(agility.mText));
 		s.AppendLine(line(rocket) + "  owned " + rocket.haveText.text);
 		s.AppendLine(line(megaRocket) + "  owned " + megaRocket.haveText.text);
 		s.AppendLine("coins: " + counter.text);
@@ -168,6 +166,12 @@ public class Shop
 	{
 		Renderer button = (Renderer)get(store, "buyB" + product);
 		return button.enabled && button.gameObject.activeInHierarchy;
+	}
+
+	// What the TextMeshChanger two levels below a label shows.
+	public static string changerText(TextMesh label)
+	{
+		return ((TextMesh)label.transform.GetChild(0).GetChild(0).GetComponent(typeof(TextMesh))).text;
 	}
 
 	static string line(GenericTier tier)

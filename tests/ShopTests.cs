@@ -118,8 +118,8 @@ public class ShopTests
 		Assert.Equal("购买敏捷", shop.agility.mTitle.text);
 		Assert.Equal("火箭", shop.rocket.mTitle.text);
 		Assert.Equal("向前飞跃1500米", shop.megaRocket.mText.text);
-		Assert.Equal("购买敏捷", ((TextMesh)shop.agility.mTitle.transform.GetChild(0).GetChild(0).GetComponent(typeof(TextMesh))).text);
-		Assert.Equal("左右移动更快", ((TextMesh)shop.agility.mText.transform.GetChild(0).GetChild(0).GetComponent(typeof(TextMesh))).text);
+		Assert.Equal("购买敏捷", Shop.changerText(shop.agility.mTitle));
+		Assert.Equal("左右移动更快", Shop.changerText(shop.agility.mText));
 	}
 
 	[Fact]
