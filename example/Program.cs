@@ -83,7 +83,7 @@ public class Shop
 		return target.GetType().GetField(field).GetValue(target);
 	}
 
-	T panel<T>(string name) where T : GenericTier, new()
+	public T panel<T>(string name) where T : GenericTier, new()
 	{
 		T tier = add<T>(name, guiscroll.transform);
 		set(tier, "sureMenu", sure.gameObject);

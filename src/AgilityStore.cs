@@ -58,6 +58,8 @@ public class AgilityStore : GenericTier {
 		
 		Debug.Log("Click on magnet");
 		
+		if (!isGlobalMode) return UnityScript.Lang.UnityRuntimeServices.EmptyEnumerator;
+		
 		// Zero holds updateState's wait loop; only the fully-upgraded branch sets it back to 1
 		// here.
 		guiscroll.shouldActive=0;

@@ -22,7 +22,7 @@ public class Boost01SingleStore : GenericTier {
 	public Window guiscroll;
 	    
     /// <summary>
-    /// The label code below uses globalScoreUNL even when the tagged object was not found.
+    /// Without an object tagged "ScoreGlobalUNL" only the title and text are set.
     /// </summary>
     public override void Start () {
 		
@@ -36,6 +36,7 @@ public class Boost01SingleStore : GenericTier {
 		
 		mTitle.text = GameGlobal.GetInstance().translate.traducir("ROCKET");
 		mText.text = GameGlobal.GetInstance().translate.traducir("Leap ahead by 750 meters");
+		if (!isGlobalMode) return;
 		string mText2 = globalScoreUNL.single02Cost.ToString();
 		if (mText2.Length == 1) mText2 = "0000" + mText2;
 		if (mText2.Length == 2) mText2 = "000" + mText2;
@@ -63,6 +64,8 @@ public class Boost01SingleStore : GenericTier {
     public override IEnumerator doClick () {
 		
 		((AudioSource)GameObject.FindGameObjectWithTag("clickSound").GetComponent(typeof(AudioSource))).Play();
+		
+		if (!isGlobalMode) return UnityScript.Lang.UnityRuntimeServices.EmptyEnumerator;
 		
 		// Zero holds updateState's loop until the opened menu puts guiscroll back.
 		guiscroll.shouldActive=0;

@@ -67,6 +67,12 @@ public class ShopTests
 		Assert.Equal(1, shop.guiscroll.shouldActive);
 		Assert.False(shop.sure.gameObject.activeInHierarchy);
 		Assert.Equal(100000, shop.score.totalCoins);
+
+		shop.score.gameObject.SetActiveRecursively(false);
+		AgilityStore bare = shop.panel<AgilityStore>("bare");
+		shop.runSecond();
+		bare.doClick();
+		Assert.Equal(1, shop.guiscroll.shouldActive);
 	}
 
 	[Theory]
@@ -84,6 +90,13 @@ public class ShopTests
 		Assert.Equal("01", owned.text);
 		Assert.Equal(3000 - cost, shop.score.totalCoins);
 		Assert.Equal(1, PlayerPrefs.GetInt(panel == "rocket" ? "numBoost01PU" : "numBoost02PU"));
+
+		// A panel that starts where no score holder is shows its title, and a tap leaves the list free.
+		shop.score.gameObject.SetActiveRecursively(false);
+		GenericTier bare = panel == "rocket" ? shop.panel<Boost01SingleStore>("bare") : (GenericTier)shop.panel<Boost02SingleStore>("bare");
+		shop.runSecond();
+		bare.doClick();
+		Assert.Equal(1, shop.guiscroll.shouldActive);
 	}
 
 	[Fact]
