@@ -91,7 +91,7 @@ public class ShopTests
 		Assert.Equal(3000 - cost, shop.score.totalCoins);
 		Assert.Equal(1, PlayerPrefs.GetInt(panel == "rocket" ? "numBoost01PU" : "numBoost02PU"));
 
-		// A panel that starts where no score holder is shows its title, and a tap leaves the list free.
+		// A panel that starts where no score holder is, and a tap on it, throw nothing and leave the list free.
 		shop.score.gameObject.SetActiveRecursively(false);
 		GenericTier bare = panel == "rocket" ? shop.panel<Boost01SingleStore>("bare") : (GenericTier)shop.panel<Boost02SingleStore>("bare");
 		shop.runSecond();
