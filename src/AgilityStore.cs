@@ -205,8 +205,8 @@ public class AgilityStore : GenericTier {
 		// For these languages the TextMeshChanger two children below each label is made to redraw
 		// at once.
 		if (localLanguage == "Chinese" || localLanguage == "Japanese" || localLanguage == "Korean"){
-			((TextMeshChanger)((Component)mTitle).transform.GetChild(0).GetChild(0).GetComponent(typeof(TextMeshChanger))).StartCoroutine(((TextMeshChanger)((Component)mTitle).transform.GetChild(0).GetChild(0).GetComponent(typeof(TextMeshChanger))).forceUpdate());
-			((TextMeshChanger)((Component)mText).transform.GetChild(0).GetChild(0).GetComponent(typeof(TextMeshChanger))).StartCoroutine(((TextMeshChanger)((Component)mText).transform.GetChild(0).GetChild(0).GetComponent(typeof(TextMeshChanger))).forceUpdate());
+			((TextMeshChanger)mTitle.transform.GetChild(0).GetChild(0).GetComponent(typeof(TextMeshChanger))).StartCoroutine(((TextMeshChanger)mTitle.transform.GetChild(0).GetChild(0).GetComponent(typeof(TextMeshChanger))).forceUpdate());
+			((TextMeshChanger)mText.transform.GetChild(0).GetChild(0).GetComponent(typeof(TextMeshChanger))).StartCoroutine(((TextMeshChanger)mText.transform.GetChild(0).GetChild(0).GetComponent(typeof(TextMeshChanger))).forceUpdate());
 		}
 		
 	}

@@ -21,7 +21,7 @@ public class GameGlobal : ScriptableObject
 
 				Instance = ScriptableObject.CreateInstance<GameGlobal>();
 				
-				Instance.singletonObject =  GameObject.FindGameObjectWithTag("GameGlobal") as GameObject;
+				Instance.singletonObject =  GameObject.FindGameObjectWithTag("GameGlobal");
 				
 				if (Instance.singletonObject == null){
 					Instance.singletonObject = GameObject.Instantiate(Resources.Load("00_GameGlobal",typeof(GameObject))) as GameObject;

@@ -66,7 +66,7 @@ public class StoreManager : MonoBehaviour
 		string mProduct="" ;
 		mProduct = "com.melvifen.rider0" + numProduct ;
 		
-		Debug.Log(("----------Pay_point="+Pay_Point));
+		Debug.Log("----------Pay_point="+Pay_Point);
 		if (numProduct == 5 ){//1元MAX_LIFE
 			Pay_Point="001";
 			ifOpen=RenrenBillingAndroid.Instance.isOpenLevel(Pay_Point);
@@ -76,7 +76,7 @@ public class StoreManager : MonoBehaviour
 			if (ifOpen)
 			{
 				RenrenBillingAndroid.Instance.ChargeMoney("Window02", "CMoenyStr",Pay_Point);
-			}else{Debug.Log(("----------isOpen=false"));}
+			}else{Debug.Log("----------isOpen=false");}
 			
 		}else if (numProduct < 5 ){
 			Pay_Point = "00"  + (numProduct+1);
@@ -85,7 +85,7 @@ public class StoreManager : MonoBehaviour
 			if (ifOpen)
 			{
 				RenrenBillingAndroid.Instance.ChargeMoney("Window02", "CMoenyStr",Pay_Point);
-			}else{Debug.Log(("----------isOpen=false"));}
+			}else{Debug.Log("----------isOpen=false");}
 			
 		}else{
 			Pay_Point = "00"  + numProduct;
@@ -94,7 +94,7 @@ public class StoreManager : MonoBehaviour
 			if (ifOpen)
 			{
 				RenrenBillingAndroid.Instance.ChargeMoney("Window02", "CMoenyStr",Pay_Point);
-			}else{Debug.Log(("----------isOpen=false"));}
+			}else{Debug.Log("----------isOpen=false");}
 			
 		}	
 		
@@ -476,30 +476,30 @@ public class StoreManager : MonoBehaviour
 	//==============================	RenRen pay helper	===============================//	
 	public virtual void CMoenyStr(string str)
 	{
-		Debug.Log(("------1 UpgradeCallback str = " + str));
+		Debug.Log("------1 UpgradeCallback str = " + str);
 		str=RenrenBillingAndroid.Instance.getResultCode(str);
 		
 		
-		Debug.Log(("------2 UpgradeCallback str = " + str));
+		Debug.Log("------2 UpgradeCallback str = " + str);
 		switch (str)
 		{
 		case "1001":
 			ChargeMoneySucceed("str");
-			Debug.Log(("------UpgradeCallback-SUCCESS_CODE"));
+			Debug.Log("------UpgradeCallback-SUCCESS_CODE");
 			break;
 
 		case "1002":
-			Debug.Log(("------UpgradeCallback-FAIL_CODE"));
+			Debug.Log("------UpgradeCallback-FAIL_CODE");
 			ChargeMoneyFail("str");
 			break;
 
 		case "1003":
-			Debug.Log(("------UpgradeCallback-CANCEL_CODE"));			
+			Debug.Log("------UpgradeCallback-CANCEL_CODE");			
 			ChargeMoneyCancel("str");
 			break;
 
 		case "1004":
-			Debug.Log(("------UpgradeCallback-PAYCONFIG_FAIL_OR_FREE_CODE"));
+			Debug.Log("------UpgradeCallback-PAYCONFIG_FAIL_OR_FREE_CODE");
 			break;
 		default:
 			break;		

@@ -17,7 +17,7 @@ public class totalCoinsUnlTextMesh : MonoBehaviour
 			globalScoreUNL = (scoreGlobalUNL)getGlobalRef.GetComponent(typeof(scoreGlobalUNL));
 		}
 		
-		coinsTotal = ((TextMesh)GetComponent(typeof(TextMesh)));
+		coinsTotal = (TextMesh)GetComponent(typeof(TextMesh));
 
 	}
 
