@@ -65,7 +65,7 @@ public class AgilityStore : GenericTier {
 		guiscroll.shouldActive=0;
 		
 		// numAgility picks the price of the next level: 0 gives power1Cost, 4 gives power5Cost.
-		int cost = new int();
+		int cost = 0;
 		if (globalScoreUNL.numAgility == 0) cost = globalScoreUNL.power1Cost;
 		if (globalScoreUNL.numAgility == 1) cost = globalScoreUNL.power2Cost;
 		if (globalScoreUNL.numAgility == 2) cost = globalScoreUNL.power3Cost;

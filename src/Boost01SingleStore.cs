@@ -70,8 +70,7 @@ public class Boost01SingleStore : GenericTier {
 		// Zero holds updateState's loop until the opened menu puts guiscroll back.
 		guiscroll.shouldActive=0;
 		
-		int cost = new int();
-		cost = globalScoreUNL.single02Cost;
+		int cost = globalScoreUNL.single02Cost;
 		
 		if (globalScoreUNL.totalCoins >= cost) {
 			sureMenu.SetActiveRecursively(true);

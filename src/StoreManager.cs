@@ -63,9 +63,6 @@ public class StoreManager : MonoBehaviour
 			
 	public virtual IEnumerator purchase ( int numProduct)
 	{
-		string mProduct="" ;
-		mProduct = "com.melvifen.rider0" + numProduct ;
-		
 		Debug.Log("----------Pay_point="+Pay_Point);
 		if (numProduct == 5 ){//1元MAX_LIFE
 			Pay_Point="001";

@@ -24,8 +24,8 @@ public class totalCoinsUnlTextMesh : MonoBehaviour
 	public virtual void Update()
 	{
 		if (isGlobalMode) 
-		{	string tempRefScore = globalScoreUNL.totalCoins.ToString()	;
-			coinsTotal.text = tempRefScore ;
+		{
+			coinsTotal.text = globalScoreUNL.totalCoins.ToString();
 		}	
 	}
 	
