@@ -123,12 +123,12 @@ public class AgilityStore : GenericTier {
 		mText.text = GameGlobal.GetInstance().translate.traducir("Moves faster from side to side");
 		// Pads the price to five digits: 75 becomes "00075"; prices of six digits or more are
 		// shown as they are.
-		string mText2 = globalScoreUNL.power1Cost.ToString();
-		if (mText2.Length == 1) mText2 = "0000" + mText2;
-		if (mText2.Length == 2) mText2 = "000" + mText2;
-		if (mText2.Length == 3) mText2 = "00" + mText2;
-		if (mText2.Length == 4) mText2 = "0" + mText2;
-		mTextMoney.text = mText2;
+		string priceText = globalScoreUNL.power1Cost.ToString();
+		if (priceText.Length == 1) priceText = "0000" + priceText;
+		if (priceText.Length == 2) priceText = "000" + priceText;
+		if (priceText.Length == 3) priceText = "00" + priceText;
+		if (priceText.Length == 4) priceText = "0" + priceText;
+		mTextMoney.text = priceText;
 		
 		// The checks run in rising order, so the highest level reached writes the last title, text
 		// and price.
@@ -137,12 +137,12 @@ public class AgilityStore : GenericTier {
 			level1.SetActiveRecursively(true);
 			mTitle.text = GameGlobal.GetInstance().translate.traducir("UPGRADE AGILITY");
 			mText.text = GameGlobal.GetInstance().translate.traducir("Moves faster for 10 seconds");
-			mText2 = globalScoreUNL.power2Cost.ToString();
-			if (mText2.Length == 1) mText2 = "0000" + mText2;
-			if (mText2.Length == 2) mText2 = "000" + mText2;
-			if (mText2.Length == 3) mText2 = "00" + mText2;
-			if (mText2.Length == 4) mText2 = "0" + mText2;
-			mTextMoney.text = mText2;
+			priceText = globalScoreUNL.power2Cost.ToString();
+			if (priceText.Length == 1) priceText = "0000" + priceText;
+			if (priceText.Length == 2) priceText = "000" + priceText;
+			if (priceText.Length == 3) priceText = "00" + priceText;
+			if (priceText.Length == 4) priceText = "0" + priceText;
+			mTextMoney.text = priceText;
 			
 		}
 		
@@ -151,12 +151,12 @@ public class AgilityStore : GenericTier {
 			level2.SetActiveRecursively(true);
 			mTitle.text = GameGlobal.GetInstance().translate.traducir("UPGRADE AGILITY");
 			mText.text = GameGlobal.GetInstance().translate.traducir("Moves faster for 15 seconds");
-			mText2 = globalScoreUNL.power3Cost.ToString();
-			if (mText2.Length == 1) mText2 = "0000" + mText2;
-			if (mText2.Length == 2) mText2 = "000" + mText2;
-			if (mText2.Length == 3) mText2 = "00" + mText2;
-			if (mText2.Length == 4) mText2 = "0" + mText2;
-			mTextMoney.text = mText2;
+			priceText = globalScoreUNL.power3Cost.ToString();
+			if (priceText.Length == 1) priceText = "0000" + priceText;
+			if (priceText.Length == 2) priceText = "000" + priceText;
+			if (priceText.Length == 3) priceText = "00" + priceText;
+			if (priceText.Length == 4) priceText = "0" + priceText;
+			mTextMoney.text = priceText;
 			
 		}
 		
@@ -165,12 +165,12 @@ public class AgilityStore : GenericTier {
 			level3.SetActiveRecursively(true);
 			mTitle.text = GameGlobal.GetInstance().translate.traducir("UPGRADE AGILITY");
 			mText.text = GameGlobal.GetInstance().translate.traducir("Moves faster for 20 seconds");
-			mText2 = globalScoreUNL.power4Cost.ToString();
-			if (mText2.Length == 1) mText2 = "0000" + mText2;
-			if (mText2.Length == 2) mText2 = "000" + mText2;
-			if (mText2.Length == 3) mText2 = "00" + mText2;
-			if (mText2.Length == 4) mText2 = "0" + mText2;
-			mTextMoney.text = mText2;
+			priceText = globalScoreUNL.power4Cost.ToString();
+			if (priceText.Length == 1) priceText = "0000" + priceText;
+			if (priceText.Length == 2) priceText = "000" + priceText;
+			if (priceText.Length == 3) priceText = "00" + priceText;
+			if (priceText.Length == 4) priceText = "0" + priceText;
+			mTextMoney.text = priceText;
 			
 		}
 		
@@ -179,12 +179,12 @@ public class AgilityStore : GenericTier {
 			level4.SetActiveRecursively(true);
 			mTitle.text = GameGlobal.GetInstance().translate.traducir("UPGRADE AGILITY");
 			mText.text = GameGlobal.GetInstance().translate.traducir("Moves faster for 30 seconds");
-			mText2 = globalScoreUNL.power5Cost.ToString();
-			if (mText2.Length == 1) mText2 = "0000" + mText2;
-			if (mText2.Length == 2) mText2 = "000" + mText2;
-			if (mText2.Length == 3) mText2 = "00" + mText2;
-			if (mText2.Length == 4) mText2 = "0" + mText2;
-			mTextMoney.text = mText2;
+			priceText = globalScoreUNL.power5Cost.ToString();
+			if (priceText.Length == 1) priceText = "0000" + priceText;
+			if (priceText.Length == 2) priceText = "000" + priceText;
+			if (priceText.Length == 3) priceText = "00" + priceText;
+			if (priceText.Length == 4) priceText = "0" + priceText;
+			mTextMoney.text = priceText;
 			
 		}
 		

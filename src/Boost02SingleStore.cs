@@ -37,20 +37,20 @@ public class Boost02SingleStore : GenericTier {
 		mTitle.text = GameGlobal.GetInstance().translate.traducir("MEGA ROCKET");
 		mText.text = GameGlobal.GetInstance().translate.traducir("Leap ahead by 1,500 meters");
 		if (!isGlobalMode) return;
-		string mText2 = globalScoreUNL.single03Cost.ToString();
-		if (mText2.Length == 1) mText2 = "0000" + mText2;
-		if (mText2.Length == 2) mText2 = "000" + mText2;
-		if (mText2.Length == 3) mText2 = "00" + mText2;
-		if (mText2.Length == 4) mText2 = "0" + mText2;
-		mTextMoney.text = mText2;
+		string priceText = globalScoreUNL.single03Cost.ToString();
+		if (priceText.Length == 1) priceText = "0000" + priceText;
+		if (priceText.Length == 2) priceText = "000" + priceText;
+		if (priceText.Length == 3) priceText = "00" + priceText;
+		if (priceText.Length == 4) priceText = "0" + priceText;
+		mTextMoney.text = priceText;
 		
 		// Update have amount
 		int count = globalScoreUNL.numBoost02PU;
 		// The owned count is padded to two digits: 7 shows as "07", and 100 or more is shown
 		// unpadded.
-		string mText3 = count.ToString();
-		if (mText3.Length == 1) mText3 = "0" + mText3;
-		haveText.text = mText3;
+		string countText = count.ToString();
+		if (countText.Length == 1) countText = "0" + countText;
+		haveText.text = countText;
 		
 	}
 	
@@ -103,9 +103,9 @@ public class Boost02SingleStore : GenericTier {
 		
 		// Update have amount
 		int count = globalScoreUNL.numBoost02PU;
-		string mText3 = count.ToString();
-		if (mText3.Length == 1) mText3 = "0" + mText3;
-		haveText.text = mText3;
+		string countText = count.ToString();
+		if (countText.Length == 1) countText = "0" + countText;
+		haveText.text = countText;
 		
 	}
 }
