@@ -1,4 +1,4 @@
-// The shop's jobs, each run through the example's scene as a player would tap it.
+// What the shop does, each part run through the example's scene as a player would tap it.
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
